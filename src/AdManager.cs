@@ -70,6 +70,7 @@ public class AdManager : MonoBehaviour {
 	void LoadAllAdNetworks() {
 
 		LoadAdmobInterstitial ();
+		LoadAdmobRewardedAd ();
 
 	}
 

@@ -20,3 +20,9 @@ public enum AdPlacement
     shop,
     revive,
 }
+
+public enum SoundClip
+{
+    fireBomb,
+    explosion,
+}
