@@ -1,6 +1,3 @@
-using UnityEngine;
-using UnityEngine.Events;
-
 /// <summary>
 /// Values follow declaration order, so reordering changes their serialized integers.
 /// </summary>

@@ -1,5 +1,4 @@
-// Stand-in for Unity Ads (and the empty UnityEngine.Events): ready while fill is on; views finish.
-namespace UnityEngine.Events { }
+// Stand-in for Unity Ads: ready while fill is on; views finish.
 
 namespace UnityEngine.Advertisements
 {
