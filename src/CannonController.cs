@@ -9,7 +9,7 @@ public class CannonController : MonoBehaviour
     public Transform cannonHead;
     public UISelection ui;
     public int integer;
-    private bool flag = true;
+    private bool nextTurnNegative = true;
 
     // Use this for initialization
     void Start()
@@ -26,15 +26,15 @@ public class CannonController : MonoBehaviour
 
     public void ChangeRotation()
     {
-        if (flag == true)
+        if (nextTurnNegative == true)
         {
             integer = -1;
-            flag = false;
+            nextTurnNegative = false;
         }
         else
         {
             integer = 1;
-            flag = true;
+            nextTurnNegative = true;
         }
     }
 
